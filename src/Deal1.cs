@@ -957,6 +957,10 @@ public class Deal1 : MonoBehaviour
         dealerFirstCard.name = "dealerFirst";
 		Debug.Log("DASDSADAS" + dealerFirstCard.GetComponent<WhatCard1>().cardNumber);
         int dCard1 = dealerFirstCard.GetComponent<WhatCard1>().cardNumber;
+        if (dCard1 == 11)
+        {
+            dealerAces+=1;
+        }
         dealersHand += dCard1;
 
         yield return new WaitForSeconds(waitTime);
@@ -1343,8 +1347,8 @@ public class Deal1 : MonoBehaviour
         pushCube.SetActive(true);
 		madeBet = false;
 		yourBet.gameObject.SetActive (true);
-        // Only lastBet is returned, which is the amount set when the hand was dealt.
-        cash = cash + lastBet;
+        // The whole stake is returned: placeBet, which a double has already doubled.
+        cash = cash + placeBet;
     } //end of Tie
 
     void DealerBlackJack()
@@ -1422,7 +1426,7 @@ public class Deal1 : MonoBehaviour
     }
 
     /// <summary>
-    /// This clears the table and resets totals and ace counts between rounds. playerHit1 is set
+    /// This clears the table and resets totals, ace counts and insurance bets between rounds. playerHit1 is set
     /// again by StartDealing, and dh2 keeps its initial true.
     /// </summary>
     void DestroyAll()
@@ -1540,6 +1544,8 @@ public class Deal1 : MonoBehaviour
         dealerAces = 0;
         playersHand = 0;
         dealersHand = 0;
+        insurance5 = false;
+        insurance10 = false;
 
     } //end of destroy all    
 
