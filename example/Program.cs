@@ -108,11 +108,11 @@ public static class Table
 	/// <summary>The screen as text: texts, cards, shown objects, buttons, labels, sounds and scene.</summary>
 	public static string Show(Deal1 table)
 	{
-		IEnumerable<GameObject> scene = GameObject.all.Where(o => o.activeSelf);
+		List<GameObject> scene = GameObject.all.Where(o => o.activeSelf).ToList();
 		var shown = typeof(Deal1).GetFields().Select(f => f.GetValue(table) as GameObject)
 			.Where(o => o != null && scene.Contains(o) && !IsCard(o)).Select(o => o.name);
-		string text = "texts: " + string.Join(", ", scene.Where(o => o.GetComponent<TextMesh>() != null && o.GetComponent<TextMesh>().text != "")
-				.Select(o => o.name + " " + o.GetComponent<TextMesh>().text))
+		string text = "texts: " + string.Join(", ", scene.Select(o => o.GetComponent<TextMesh>())
+				.Where(t => t != null && t.text != "").Select(t => t.gameObject.name + " " + t.text))
 			+ "\ncards: " + string.Join(", ", scene.Where(IsCard).Select(o => (o.name + " " + o.GetComponent<WhatCard1>()?.cardNumber).Trim()))
 			+ "\nshown: " + string.Join(", ", shown)
 			+ "\nbuttons: " + string.Join(", ", GUI.buttons.Select(b => b.style.name).Distinct())

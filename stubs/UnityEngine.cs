@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -303,7 +304,7 @@ namespace UnityEngine
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
             foreach (GameObject o in GameObject.all.ToArray())
             {
-                if (o.activeSelf) behaviours.AddRange(o.components.FindAll(c => c is MonoBehaviour).ConvertAll(c => (MonoBehaviour)c));
+                if (o.activeSelf) behaviours.AddRange(o.components.OfType<MonoBehaviour>());
             }
             foreach (MonoBehaviour behaviour in behaviours)
             {
