@@ -250,6 +250,7 @@ public class TableTests : IDisposable
 		Launch(deck: Stacked(10, 9, 7, 10));
 		Press("Chip25", "Deal", "Stand");
 		Assert.Contains("cards: playerFirst", Press("wait 1.5"));
+		Assert.DoesNotContain("Chip25", Buttons);
 		string screen = Press("wait 1");
 		Assert.Contains("cards: \n", screen);
 		Assert.Contains("Chip25", Buttons);
