@@ -254,18 +254,18 @@ public class Deal1 : MonoBehaviour
 		{
 			GoogleAdmobManagerScript.gInstance.isPlayarea = true;
 		}
-		Debug.Log(((float)Screen.height / (float)Screen.width));
+		Debug.Log((float)Screen.height / Screen.width);
 		// The height-to-width ratio picks the table. Example: 2048x1536 gives 1.33, so TableIpad.
 		// 960x640 gives 1.5, so TableIphone4. 1136x640 gives 1.78, so TableIphone. Exactly 1.4, or
 		// 1.2 and below, also falls to the last branch.
-		if ((float)Screen.height / (float)Screen.width > 1.2f && (float)Screen.height / (float)Screen.width < 1.4f)
+		if ((float)Screen.height / Screen.width > 1.2f && (float)Screen.height / Screen.width < 1.4f)
 		{
 			IsIphone = false;
 			TableIpad.SetActive(true);
 			TableIphone.SetActive(false);
 			TableIphone4.SetActive(false);
 		}
-		else if ((float)Screen.height / (float)Screen.width > 1.4f && (float)Screen.height / (float)Screen.width < 1.6f)
+		else if ((float)Screen.height / Screen.width > 1.4f && (float)Screen.height / Screen.width < 1.6f)
 		{
 			IsIphone = false;
 			TableIpad.SetActive(false);
