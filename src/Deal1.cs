@@ -1251,7 +1251,8 @@ public class Deal1 : MonoBehaviour
     /// <summary>
     /// The outcome methods share these steps. timpdelay and Finished start Update's 2-second table
     /// clear, hands counts toward the bonus panel, the insurance flags are cleared, and madeBet
-    /// false brings the chip buttons back once that clear has run. Bust pays nothing, since the stake is already gone.
+    /// false brings the chip buttons back once that clear has run. Bust pays nothing, since the
+    /// stake is already gone.
     /// </summary>
     void Bust()
     {
